@@ -285,9 +285,9 @@ namespace eZamowienia_Parser
 
         private void dgvZamowienia_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            // A click in column 0 of a data row opens the client picker; the header row has index
-            // -1 and is ignored.
-            if (e.RowIndex >= 0 && e.ColumnIndex == 0)
+            // A click on the "Wskaż klienta" button of a data row opens the client picker; the
+            // header row has index -1 and is ignored.
+            if (e.RowIndex >= 0 && e.ColumnIndex == Przypisz.Index)
             {
                 Clients frm = new Clients(config);
                 if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
