@@ -1,5 +1,6 @@
 using System;
 using System.ServiceModel;
+using System.Threading;
 
 namespace eZamowienia_Parser
 {
@@ -34,8 +35,12 @@ namespace eZamowienia_Parser
         }
 
         // A faulted client cannot be closed, only aborted; closing it would hide the call's error.
+        // Under Mono the client's own continuations may be posted to the calling thread's WinForms
+        // context, which this blocking call holds until it times out, so the call runs without it.
         private static T Wywolaj<T>(Func<eZamowienia.ServiceClient, T> wywolanie)
         {
+            SynchronizationContext kontekst = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
             eZamowienia.ServiceClient client = new eZamowienia.ServiceClient();
             try
             {
@@ -43,6 +48,7 @@ namespace eZamowienia_Parser
             }
             finally
             {
+                SynchronizationContext.SetSynchronizationContext(kontekst);
                 if (client.State == CommunicationState.Faulted)
                     client.Abort();
                 else
