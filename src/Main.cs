@@ -17,6 +17,8 @@ namespace eZamowienia_Parser
     {
         private eZamowienia.Konfiguracja config;
         private PlikZam[] zamowienia;
+        // Held by the send and scan workers while they change zamowienia.
+        private readonly object blokadaZamowien = new object();
 
         public Main()
         {
@@ -203,6 +205,7 @@ namespace eZamowienia_Parser
                     openFileZam.Filter = "XML|*.xml";
                     break;
                 case "KC Firma":
+                case "MAGNAT":
                     openFileZam.Filter = "TXT|*.txt";
                     break;
                 default:
@@ -229,7 +232,7 @@ namespace eZamowienia_Parser
             if (dgvZamowienia.SelectedCells.Count > 0)
             {
                 // The first selected cell picks the row; its file is deleted from disk, not just
-                // dropped from the list.
+                // dropped from the list. When the delete fails, the row stays and the error is shown.
                 int index = dgvZamowienia.SelectedCells[0].RowIndex;
                 if (zamowienia.Length == 1)
                 {
@@ -237,7 +240,11 @@ namespace eZamowienia_Parser
                     {
                         File.Delete(zamowienia[0].Sciezka);
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show("Błąd podczas usuwania pliku zamówienia:" + Environment.NewLine + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
                 }
                 else
                 {
@@ -249,7 +256,11 @@ namespace eZamowienia_Parser
                         {
                             File.Delete(zamowienia[index].Sciezka);
                         }
-                        catch { }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show("Błąd podczas usuwania pliku zamówienia:" + Environment.NewLine + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
                     }
                     // Entries after the removed row move one place left. With 4 orders and index
                     // 1, entries 2 and 3 move to 1 and 2, and the resize below leaves 3.
@@ -261,7 +272,11 @@ namespace eZamowienia_Parser
                             {
                                 File.Delete(zamowienia[i].Sciezka);
                             }
-                            catch { }
+                            catch (Exception ex)
+                            {
+                                MessageBox.Show("Błąd podczas usuwania pliku zamówienia:" + Environment.NewLine + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                return;
+                            }
                         }
                         zamowienia[i] = zamowienia[i + 1];
                     }
@@ -308,51 +323,56 @@ namespace eZamowienia_Parser
         private void bgWysylka_DoWork(object sender, DoWorkEventArgs e)
         {
             ZapiszLog("Wysyłka zamówień...");
-            for (int i = 0; i < zamowienia.Length; i++)
+            // The scan worker waits on the same lock, so it cannot resize the list while the
+            // send shifts and shrinks it.
+            lock (blokadaZamowien)
             {
-                try
+                for (int i = 0; i < zamowienia.Length; i++)
                 {
-                    PlikZam plik = zamowienia[i];
-                    eZamowienia.Zamowienie zam = null;
-                    eZamowienia.Status s = null;
-
-                    if (!String.IsNullOrEmpty(plik.Akronim))
+                    try
                     {
-                        WczytajZamowienie(plik.Sciezka, ref zam);
-                        zam.Akronim = plik.Akronim;
-                        s = WCF.SendOrder(config.ID, Properties.Settings.Default.Password, zam);
-                        // The order is already accepted by the service at this point, so a failed
-                        // move only shows a message and the order still counts as sent.
-                        try
+                        PlikZam plik = zamowienia[i];
+                        eZamowienia.Zamowienie zam = null;
+                        eZamowienia.Status s = null;
+
+                        if (!String.IsNullOrEmpty(plik.Akronim))
                         {
-                            PrzeniesZamowienie(plik.Sciezka);
-                        }
-                        catch (Exception ex)
-                        {
-                            MessageBox.Show("Błąd podczas przenoszenia zamówienia do folderu wysłane:" + Environment.NewLine + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        }
-                        ZapiszLog("Zamówienie " + zamowienia[i].Sciezka + " zostało wysłane. " + s.Info);
-                        MessageBox.Show("Zamówienie " + zamowienia[i].Sciezka + " zostało wysłane. " + Environment.NewLine + Environment.NewLine + s.Info, "Wysłano zamówienie", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        // A sent order leaves the list: later entries shift one place left and the
-                        // array shrinks by one. With 3 orders and i = 0, entries 1 and 2 move to 0
-                        // and 1, and the length becomes 2.
-                        if (i < zamowienia.Length)
-                        {
-                            for (int j = i; j < zamowienia.Length - 1; j++)
+                            WczytajZamowienie(plik.Sciezka, ref zam);
+                            zam.Akronim = plik.Akronim;
+                            s = WCF.SendOrder(config.ID, Properties.Settings.Default.Password, zam);
+                            // The order is already accepted by the service at this point, so a failed
+                            // move only shows a message and the order still counts as sent.
+                            try
                             {
-                                zamowienia[j] = zamowienia[j + 1];
+                                PrzeniesZamowienie(plik.Sciezka);
                             }
+                            catch (Exception ex)
+                            {
+                                MessageBox.Show("Błąd podczas przenoszenia zamówienia do folderu wysłane:" + Environment.NewLine + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }
+                            ZapiszLog("Zamówienie " + zamowienia[i].Sciezka + " zostało wysłane. " + s.Info);
+                            MessageBox.Show("Zamówienie " + zamowienia[i].Sciezka + " zostało wysłane. " + Environment.NewLine + Environment.NewLine + s.Info, "Wysłano zamówienie", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            // A sent order leaves the list: later entries shift one place left and the
+                            // array shrinks by one. With 3 orders and i = 0, entries 1 and 2 move to 0
+                            // and 1, and the length becomes 2.
+                            if (i < zamowienia.Length)
+                            {
+                                for (int j = i; j < zamowienia.Length - 1; j++)
+                                {
+                                    zamowienia[j] = zamowienia[j + 1];
+                                }
+                            }
+                            Array.Resize(ref zamowienia, zamowienia.Length - 1);
+                            // Stepping i back makes the loop visit the entry that has just shifted
+                            // into slot i; without it, every order after a sent one would be skipped.
+                            i--;
                         }
-                        Array.Resize(ref zamowienia, zamowienia.Length - 1);
-                        // Stepping i back makes the loop visit the entry that has just shifted
-                        // into slot i; without it, every order after a sent one would be skipped.
-                        i--;
                     }
-                }
-                catch (Exception ex)
-                {
-                    ZapiszLog("Błąd podczas wysyłki zamówienia " + zamowienia[i].Sciezka + ": " + ex.Message);
-                    MessageBox.Show("Błąd podczas wysyłki zamówienia " + zamowienia[i].Sciezka + ":" + Environment.NewLine + Environment.NewLine + ex.Message);
+                    catch (Exception ex)
+                    {
+                        ZapiszLog("Błąd podczas wysyłki zamówienia " + zamowienia[i].Sciezka + ": " + ex.Message);
+                        MessageBox.Show("Błąd podczas wysyłki zamówienia " + zamowienia[i].Sciezka + ":" + Environment.NewLine + Environment.NewLine + ex.Message);
+                    }
                 }
             }
             ZapiszLog("Zakończono wysyłkę zamówień.");
@@ -378,10 +398,13 @@ namespace eZamowienia_Parser
         private void bgSzukanie_DoWork(object sender, DoWorkEventArgs e)
         {
             string error = "";
-            lblStatus.Text = "Szukanie nowych zamówień...";
-            if (!SzukajZamowien(ref error))
+            this.Invoke((MethodInvoker)delegate { lblStatus.Text = "Szukanie nowych zamówień..."; });
+            lock (blokadaZamowien)
             {
-                ZapiszLog("Błąd podczas szukania zamówień: " + error);
+                if (!SzukajZamowien(ref error))
+                {
+                    ZapiszLog("Błąd podczas szukania zamówień: " + error);
+                }
             }
         }
 
@@ -470,16 +493,16 @@ namespace eZamowienia_Parser
                     try
                     {
                         bool cont = false;
-                        int ver = int.Parse(Assembly.GetExecutingAssembly().GetName().Version.ToString().Replace(".", ""));
+                        Version ver = Assembly.GetExecutingAssembly().GetName().Version;
                         DirectoryInfo cdir = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\AlsaDex_Sp._z_o.o");
-                        // Newest folder first; the first version folder found that is not above
-                        // the current version supplies the settings, and the search then stops.
+                        // Newest folder first; in it, the newest version folder below the current
+                        // version supplies the settings, and the search then stops.
                         DirectoryInfo[] cdirs = cdir.GetDirectories("eZamówienia_BRANEVO_Calteza*", SearchOption.TopDirectoryOnly).OrderByDescending(o => o.CreationTime).ToArray();
                         foreach (DirectoryInfo d in cdirs)
                         {
-                            foreach (DirectoryInfo directory in d.GetDirectories())
+                            foreach (DirectoryInfo directory in d.GetDirectories().OrderByDescending(o => new Version(o.Name)))
                             {
-                                if (int.Parse(directory.Name.Replace(".", "")) <= ver)
+                                if (new Version(directory.Name) < ver)
                                 {
                                     XmlDocument doc = new XmlDocument();
                                     doc.XmlResolver = null;
@@ -539,7 +562,7 @@ namespace eZamowienia_Parser
                 lock (this)
                 {
                     StreamWriter sw = new StreamWriter(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + Application.ProductName + "_" + DateTime.Now.ToString("yyyy-MM-dd") + ".log", true);
-                    sw.WriteLine(DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + " - " + text);
+                    sw.WriteLine(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " - " + text);
                     sw.Flush();
                     sw.Close();
                 }
@@ -593,6 +616,7 @@ namespace eZamowienia_Parser
                         fi = dir.GetFiles("*.xml");
                         break;
                     case "KC Firma" :
+                    case "MAGNAT":
                         fi = dir.GetFiles("*.txt");
                         break;
                     default:
@@ -615,9 +639,10 @@ namespace eZamowienia_Parser
                     if (!exists)
                     {
                         //nowy plik
+                        StreamReader sr = null;
                         try
                         {
-                            StreamReader sr = new StreamReader(fi[i].FullName, Encoding.Default);
+                            sr = new StreamReader(fi[i].FullName, Encoding.Default);
                             string numer = "";
 
                             // PC Market: the order number is read from the third line of the file,
@@ -653,6 +678,10 @@ namespace eZamowienia_Parser
                         {
                             ZapiszLog("Błąd podczas wczytywania zamówienia " + fi[i].FullName + ": " + ex.Message);
                         }
+                        finally
+                        {
+                            if (sr != null) sr.Close();
+                        }
                     }
                 }
             }
@@ -673,10 +702,11 @@ namespace eZamowienia_Parser
         private bool DodajZamowienie(string path, ref string error)
         {
             bool ok = true;
+            StreamReader sr = null;
             try
             {
                 FileInfo fi = new FileInfo(path);
-                StreamReader sr = new StreamReader(path, Encoding.Default);
+                sr = new StreamReader(path, Encoding.Default);
                 string numer = "";
 
                 if (Properties.Settings.Default.Format == "PC Market")
@@ -701,6 +731,10 @@ namespace eZamowienia_Parser
             {
                 ok = false;
                 error = ex.Message;
+            }
+            finally
+            {
+                if (sr != null) sr.Close();
             }
             GC.Collect();
             return ok;
@@ -852,7 +886,7 @@ namespace eZamowienia_Parser
         }
 
         /// <summary>
-        /// Moves a sent file into ZamPathAfter with a "yyyyMMdd_hhmmss_" prefix, so files with the
+        /// Moves a sent file into ZamPathAfter with a "yyyyMMdd_HHmmss_" prefix, so files with the
         /// same name stay apart in the archive. If the move fails the source file is deleted, so it
         /// will not be picked up and sent again. Either way, the move error is rethrown.
         /// </summary>
@@ -861,8 +895,8 @@ namespace eZamowienia_Parser
             try
             {
                 string nazwa = Path.GetFileName(path);
-                ZapiszLog("Przenoszenie pliku " + path + " do folderu wysłanych: " + Properties.Settings.Default.ZamPathAfter + "\\" + DateTime.Now.ToString("yyyyMMdd_hhmmss") + "_" + nazwa);
-                File.Move(path, Properties.Settings.Default.ZamPathAfter + "\\" + DateTime.Now.ToString("yyyyMMdd_hhmmss") + "_" + nazwa);
+                ZapiszLog("Przenoszenie pliku " + path + " do folderu wysłanych: " + Properties.Settings.Default.ZamPathAfter + "\\" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + "_" + nazwa);
+                File.Move(path, Properties.Settings.Default.ZamPathAfter + "\\" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + "_" + nazwa);
                 ZapiszLog("Plik został przeniesiony.");
             }
             catch (Exception ex)

@@ -186,6 +186,34 @@ namespace eZamowienia_Parser.Tests
             Assert.AreEqual(2, Grid.Rows.Count);
             Szukaj();
             Assert.AreEqual(2, Grid.Rows.Count);
+
+            // A scan that the timer starts while a send runs waits until the send has finished
+            // with the list.
+            Kontrolka<PlikZam[]>("zamowienia")[0].Akronim = "HURT1";
+            string zostaje = Kontrolka<PlikZam[]>("zamowienia")[1].Sciezka;
+            string nowy = Plik("c.xml", PcMarket);
+            int wTrakcieWysylki = -1;
+            ZamykajOkna(f =>
+            {
+                if (f.Text != "Wysłano zamówienie" || wTrakcieWysylki != -1) return;
+                wTrakcieWysylki = 0;
+                Wywolaj("timerSzukanie_Tick", null, EventArgs.Empty);
+                for (int i = 0; i < 50; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+                wTrakcieWysylki = Kontrolka<PlikZam[]>("zamowienia").Length;
+            });
+            Wywolaj("bgWysylka_DoWork", null, null);
+            CzekajNaSzukanie();
+            Assert.AreEqual(2, wTrakcieWysylki);
+            CollectionAssert.AreEqual(new[] { zostaje, nowy }, Kontrolka<PlikZam[]>("zamowienia").Select(z => z.Sciezka));
+
+            Properties.Settings.Default.Format = "MAGNAT";
+            string magnat = Plik("export_ZAM777.txt", Magnat);
+            Szukaj();
+            CollectionAssert.Contains(Kontrolka<PlikZam[]>("zamowienia").Select(z => z.Sciezka).ToList(), magnat);
         }
 
         [Test]
@@ -217,6 +245,11 @@ namespace eZamowienia_Parser.Tests
         private void Szukaj()
         {
             Wywolaj("timerSzukanie_Tick", null, EventArgs.Empty);
+            CzekajNaSzukanie();
+        }
+
+        private void CzekajNaSzukanie()
+        {
             for (int i = 0; i < 500 && Kontrolka<BackgroundWorker>("bgSzukanie").IsBusy; i++)
             {
                 Application.DoEvents();
