@@ -948,11 +948,9 @@ namespace eZamowienia_Parser
             if (inString == null) return null;
 
             StringBuilder newString = new StringBuilder();
-            char ch;
 
-            foreach (char t in inString)
+            foreach (char ch in inString)
             {
-                ch = t;
                 if (System.Xml.XmlConvert.IsXmlChar(ch))
                 {
                     newString.Append(ch);
